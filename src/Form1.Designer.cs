@@ -368,7 +368,7 @@ namespace bravivo
 		private void re()
 		{
 			ListBox1.Items.Clear();
-			reg = Registry.CurrentUser.OpenSubKey("Software\\VelvaVoNote\\Link", true);
+			reg = Registry.CurrentUser.CreateSubKey("Software\\VelvaVoNote\\Link");
 			string[] sa = reg.GetValueNames();
 			reg.Close();
 			string s;
@@ -388,7 +388,7 @@ namespace bravivo
 				if (name == "") {
 					return;
 				}
-				reg = Registry.CurrentUser.OpenSubKey("Software\\VelvaVoNote\\Link", true);
+				reg = Registry.CurrentUser.CreateSubKey("Software\\VelvaVoNote\\Link");
 				reg.SetValue(name, OpenFileDialog1.FileName);
 				Interaction.MsgBox("ファイルを追加しました", MsgBoxStyle.Information);
 				reg.Close();
@@ -406,7 +406,7 @@ namespace bravivo
 				if (name == "") {
 					return;
 				}
-				reg = Registry.CurrentUser.OpenSubKey("Software\\VelvaVoNote\\Link", true);
+				reg = Registry.CurrentUser.CreateSubKey("Software\\VelvaVoNote\\Link");
 				reg.SetValue(name, FolderBrowserDialog1.SelectedPath);
 				Interaction.MsgBox("フォルダを追加しました", MsgBoxStyle.Information);
 				reg.Close();

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.Win32;
 
 namespace bravivo
 {
@@ -9,8 +8,6 @@ namespace bravivo
 		[STAThread]
 		static void Main()
 		{
-			// Form1 opens this key with OpenSubKey, which gives null where it does not exist yet.
-			Registry.CurrentUser.CreateSubKey("Software\\VelvaVoNote\\Link").Close();
 			Application.Run(new Form1());
 		}
 	}

@@ -82,9 +82,25 @@ namespace bravivo.Tests
 					key.DeleteValue(name, false);
 		}
 
+		// Runs with the links key deleted, as on a first start, then puts back the links that were there.
+		static void WithoutKey(System.Action run)
+		{
+			var saved = new Dictionary<string, object>();
+			using (var key = Registry.CurrentUser.CreateSubKey(KeyPath))
+				foreach (var name in key.GetValueNames())
+					saved[name] = key.GetValue(name);
+			Registry.CurrentUser.DeleteSubKeyTree(KeyPath);
+			try {
+				run();
+			} finally {
+				using (var key = Registry.CurrentUser.CreateSubKey(KeyPath))
+					foreach (var link in saved)
+						key.SetValue(link.Key, link.Value);
+			}
+		}
+
 		static Form1 Shown()
 		{
-			Registry.CurrentUser.CreateSubKey(KeyPath).Close();
 			var form = new Form1();
 			form.Show();
 			return form;
@@ -102,6 +118,14 @@ namespace bravivo.Tests
 			} finally {
 				RemoveLinks("test link a", "test link b");
 			}
+
+			WithoutKey(() => {
+				using (var form = Shown()) {
+					Assert.Empty(Items(form));
+					using (var key = Registry.CurrentUser.OpenSubKey(KeyPath))
+						Assert.NotNull(key);
+				}
+			});
 		}
 
 		[Fact]
@@ -110,7 +134,8 @@ namespace bravivo.Tests
 			var file = Path.GetTempFileName();
 			try {
 				using (var form = Shown()) {
-					var messages = Press(form, "Button1", file, "test file");
+					List<string> messages = null;
+					WithoutKey(() => messages = Press(form, "Button1", file, "test file"));
 					Assert.Equal(file, Link("test file"));
 					Assert.Contains("test file", Items(form));
 					Assert.Equal(new[] { "ファイルを追加しました" }, messages);
