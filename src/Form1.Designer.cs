@@ -348,7 +348,7 @@ namespace bravivo
 		[DebuggerNonUserCode()]
 		public Form1()
 		{
-			this.Load += Form3_Load;
+			this.Load += Form1_Load;
 			lock (__ENCList) {
 				__ENCList.Add(new WeakReference(this));
 			}
@@ -356,7 +356,7 @@ namespace bravivo
 		}
 
 		private static System.Collections.Generic.List<WeakReference> __ENCList = new System.Collections.Generic.List<WeakReference>();
-		private void Form3_Load(object sender, EventArgs e)
+		private void Form1_Load(object sender, EventArgs e)
 		{
 			Button1.Image = My.Resources.Resources.fi.ToBitmap();
 			Button2.Image = My.Resources.Resources.fo.ToBitmap();
