@@ -363,9 +363,9 @@ namespace bravivo
 			Button3.Image = My.Resources.Resources._do.ToBitmap();
 			Button4.Image = My.Resources.Resources.de.ToBitmap();
 			Button5.Image = My.Resources.Resources.l.ToBitmap();
-			re();
+			ReloadList();
 		}
-		private void re()
+		private void ReloadList()
 		{
 			ListBox1.Items.Clear();
 			reg = Registry.CurrentUser.CreateSubKey("Software\\VelvaVoNote\\Link");
@@ -392,7 +392,7 @@ namespace bravivo
 				reg.SetValue(name, OpenFileDialog1.FileName);
 				Interaction.MsgBox("ファイルを追加しました", MsgBoxStyle.Information);
 				reg.Close();
-				re();
+				ReloadList();
 			}
 		}
 		private void Button2_Click(object sender, EventArgs e)
@@ -410,7 +410,7 @@ namespace bravivo
 				reg.SetValue(name, FolderBrowserDialog1.SelectedPath);
 				Interaction.MsgBox("フォルダを追加しました", MsgBoxStyle.Information);
 				reg.Close();
-				re();
+				ReloadList();
 			}
 		}
 		private void Button3_Click(object sender, EventArgs e)
