@@ -371,9 +371,7 @@ namespace bravivo
 			reg = Registry.CurrentUser.CreateSubKey("Software\\VelvaVoNote\\Link");
 			string[] sa = reg.GetValueNames();
 			reg.Close();
-			string s;
-			foreach (var _s in sa) {
-				s = _s;
+			foreach (string s in sa) {
 				ListBox1.Items.Add(s);
 			}
 		}
@@ -383,8 +381,7 @@ namespace bravivo
 			OpenFileDialog1.ShowDialog();
 			if (OpenFileDialog1.FileName == "") {
 			} else {
-				string name = "";
-				name = Interaction.InputBox("追加する項目に名前をつけてください。すでに存在する名前の場合上書きされます。");
+				string name = Interaction.InputBox("追加する項目に名前をつけてください。すでに存在する名前の場合上書きされます。");
 				if (name == "") {
 					return;
 				}
@@ -401,8 +398,7 @@ namespace bravivo
 			FolderBrowserDialog1.ShowDialog();
 			if (FolderBrowserDialog1.SelectedPath == "") {
 			} else {
-				string name = "";
-				name = Interaction.InputBox("追加する項目に名前をつけてください。すでに存在する名前の場合上書きされます。");
+				string name = Interaction.InputBox("追加する項目に名前をつけてください。すでに存在する名前の場合上書きされます。");
 				if (name == "") {
 					return;
 				}
