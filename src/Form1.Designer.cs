@@ -349,13 +349,9 @@ namespace bravivo
 		public Form1()
 		{
 			this.Load += Form1_Load;
-			lock (__ENCList) {
-				__ENCList.Add(new WeakReference(this));
-			}
 			InitializeComponent();
 		}
 
-		private static System.Collections.Generic.List<WeakReference> __ENCList = new System.Collections.Generic.List<WeakReference>();
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			Button1.Image = My.Resources.Resources.fi.ToBitmap();

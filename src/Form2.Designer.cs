@@ -107,13 +107,9 @@ namespace bravivo
 		public Form2()
 		{
 			this.Load += Form2_Load;
-			lock (__ENCList) {
-				__ENCList.Add(new WeakReference(this));
-			}
 			InitializeComponent();
 		}
 
-		private static System.Collections.Generic.List<WeakReference> __ENCList = new System.Collections.Generic.List<WeakReference>();
 		private void Form2_Load(object sender, EventArgs e)
 		{
 			TextBox1.Text = "作者：Sample Author" + Environment.NewLine + "バージョン：1.0" + Environment.NewLine + "連絡先：author@mail.example" + Environment.NewLine + "バージョン履歴：" + Environment.NewLine + "　1.0：VelvaVoNoteBookにNoteシリーズと書いておきながらその他になにも作ってないことに気づき作成。";
