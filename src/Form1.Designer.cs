@@ -412,10 +412,8 @@ namespace bravivo
 				string s = Conversions.ToString(reg.GetValue(Conversions.ToString(ListBox1.SelectedItem)));
 				reg.Close();
 				Process.Start(s);
-			} catch (Exception ex) {
-				ProjectData.SetProjectError(ex);
+			} catch (Exception) {
 				Interaction.MsgBox("呼び出し先が存在しないなどの理由で失敗しました", MsgBoxStyle.Critical);
-				ProjectData.ClearProjectError();
 			}
 		}
 		private void Button4_Click(object sender, EventArgs e)
@@ -426,10 +424,8 @@ namespace bravivo
 				reg.Close();
 				ListBox1.Items.Remove(ListBox1.SelectedItem);
 				Interaction.MsgBox("項目を削除しました", MsgBoxStyle.Information);
-			} catch (Exception ex) {
-				ProjectData.SetProjectError(ex);
+			} catch (Exception) {
 				Interaction.MsgBox("失敗しました", MsgBoxStyle.Critical);
-				ProjectData.ClearProjectError();
 			}
 		}
 		private void Button5_Click(object sender, EventArgs e)
