@@ -434,7 +434,9 @@ namespace bravivo
 		}
 		private void Button6_Click(object sender, EventArgs e)
 		{
-			if ((Opacity == 0.5))Opacity = 1; else {
+			if (Opacity == 0.5) {
+				Opacity = 1;
+			} else {
 				Opacity = 0.5;
 			}
 		}

@@ -114,7 +114,7 @@ namespace bravivo
 		{
 			TextBox1.Text = "作者：Sample Author" + Environment.NewLine + "バージョン：1.0" + Environment.NewLine + "連絡先：author@mail.example" + Environment.NewLine + "バージョン履歴：" + Environment.NewLine + "　1.0：VelvaVoNoteBookにNoteシリーズと書いておきながらその他になにも作ってないことに気づき作成。";
 			VBMath.Randomize();
-			if ((Conversion.Int(VBMath.Rnd() * 2) + 1 == 1))
+			if (Conversion.Int(VBMath.Rnd() * 2) + 1 == 1)
 				PictureBox1.Image = My.Resources.Resources.l.ToBitmap();
 			else {
 				PictureBox1.Image = My.Resources.Resources.note.ToBitmap();
